@@ -405,3 +405,47 @@ public partial class BootstrapperApplicationDataWixPayloadProperties {
         }
     }
 }
+
+[System.Serializable]
+[System.CodeDom.Compiler.GeneratedCode("xsd", "4.0.30319.33440")]
+[System.Diagnostics.DebuggerStepThrough]
+[System.ComponentModel.DesignerCategory("code")]
+[System.Xml.Serialization.XmlType(AnonymousType = true, Namespace = "http://schemas.microsoft.com/wix/2010/BootstrapperApplicationData")]
+public partial class BootstrapperApplicationDataWixMbaPrereqInformation {
+    
+    private string packageIdField;
+    
+    private string licenseUrlField;
+    
+    private string licenseFileField;
+    
+    [System.Xml.Serialization.XmlAttribute]
+    public string PackageId {
+        get {
+            return this.packageIdField;
+        }
+        set {
+            this.packageIdField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttribute]
+    public string LicenseUrl {
+        get {
+            return this.licenseUrlField;
+        }
+        set {
+            this.licenseUrlField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlAttribute]
+    public string LicenseFile {
+        get {
+            return this.licenseFileField;
+        }
+        set {
+            this.licenseFileField = value;
+        }
+    }
+}
