@@ -8,7 +8,8 @@ using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 namespace Installer.UIL
 {
     /// <summary>
-    /// Checks each selected package once the detection that UpdatePanel starts is complete: its
+    /// Checks each selected package once the detection that UpdatePanel starts is complete (on the
+    /// main form's thread, which may run before this page has a handle): its
     /// recorded conflicts and its prerequisites, then the space for the root folder and the
     /// administrator rights. Conflicts, missing runtimes and too little space are errors and keep
     /// Next refused; a missing or unfitting database client and missing administrator rights are
@@ -53,7 +54,7 @@ namespace Installer.UIL
         private void Business_DetectComplete(object sender, DetectCompleteEventArgs e)
         {
             businessObject.DetectComplete -= Business_DetectComplete;
-            this.BeginInvoke((MethodInvoker)(() => RunChecks()));
+            businessObject.mainForm.BeginInvoke((MethodInvoker)(() => RunChecks()));
         }
 
         public void RunChecks()

@@ -85,6 +85,9 @@ namespace Burn
             RouteFileService();
         }
 
+        /// <summary>The BA that the factory created.</summary>
+        public IBootstrapperApplication Application { get { return ba; } }
+
         /// <summary>The BA's shutdown answer; Restart when the user chose to restart.</summary>
         public Result ShutdownResult { get; private set; }
 
