@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Installer.BLL;
+using Microsoft.Deployment.WindowsInstaller;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
 using Quest.Licensing;
 
@@ -52,6 +53,35 @@ namespace Installer.Tests
         public XElement Package(string id)
         {
             return Data.Root.Elements().First(p => (string)p.Attribute("Package") == id);
+        }
+
+        /// <summary>
+        /// Gives a package of the example bundle another id (the product name and version the code
+        /// reads from it), with the same payload and variables under the new short name.
+        /// </summary>
+        public Run Rename(string id, string newId, string productCode = null)
+        {
+            string oldShort = new Package(id).ShortName, newShort = new Package(newId).ShortName;
+            Package(id).SetAttributeValue("Package", newId);
+            Package(newId).SetAttributeValue("ProductCode", productCode ?? (string)Package(newId).Attribute("ProductCode"));
+            Package(newId).SetAttributeValue("InstallCondition", newShort + "_INSTALL = 1");
+            XElement manifest = Manifest.Root.Elements("Package").First(p => (string)p.Attribute("Id") == id);
+            manifest.SetAttributeValue("Id", newId);
+            manifest.SetAttributeValue("Payload", id);
+            foreach (XElement variable in Manifest.Root.Elements("Variable").Where(v => ((string)v.Attribute("Id")).StartsWith(oldShort + "_")).ToList())
+            {
+                Manifest.Root.Add(new XElement(variable.Name, variable.Attributes().Select(a => a.Name == "Id" ? new XAttribute("Id", newShort + a.Value.Substring(oldShort.Length)) : a)));
+            }
+            return this;
+        }
+
+        /// <summary>Lists a package of the example bundle as installed, as the engine does when it installs it.</summary>
+        public Run Installed(string package, string version = null, UserContexts context = UserContexts.Machine)
+        {
+            XElement data = Package(package);
+            Microsoft.Deployment.WindowsInstaller.Installer.RegisterProduct(new ProductInstallation((string)data.Attribute("ProductCode"), (string)data.Attribute("UpgradeCode"),
+                (string)data.Attribute("DisplayName"), new Version(version ?? (string)data.Attribute("Version")), "Example Vendor", context, package));
+            return this;
         }
 
         /// <summary>Saves, as only a test may, a key object that the test builds with status Ok.</summary>

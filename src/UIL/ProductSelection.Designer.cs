@@ -32,7 +32,6 @@ namespace Installer.UIL
             this.dgvProducts.AllowUserToAddRows = false;
             this.dgvProducts.AllowUserToDeleteRows = false;
             this.dgvProducts.AllowUserToResizeRows = false;
-            this.dgvProducts.AutoGenerateColumns = false;
             this.dgvProducts.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvProducts.BackgroundColor = System.Drawing.Color.White;
             this.dgvProducts.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -52,14 +51,12 @@ namespace Installer.UIL
             // 
             // clSelect
             // 
-            this.clSelect.DataPropertyName = "Select";
             this.clSelect.FillWeight = 12F;
             this.clSelect.HeaderText = Installer.Resources.strings.rsProductSelect;
             this.clSelect.Name = "clSelect";
             // 
             // clName
             // 
-            this.clName.DataPropertyName = "DisplayName";
             this.clName.FillWeight = 40F;
             this.clName.HeaderText = Installer.Resources.strings.rsProductName;
             this.clName.Name = "clName";
@@ -67,7 +64,6 @@ namespace Installer.UIL
             // 
             // clVersion
             // 
-            this.clVersion.DataPropertyName = "DisplayVersion";
             this.clVersion.FillWeight = 16F;
             this.clVersion.HeaderText = Installer.Resources.strings.rsProductVersion;
             this.clVersion.Name = "clVersion";
@@ -75,7 +71,6 @@ namespace Installer.UIL
             // 
             // clStatus
             // 
-            this.clStatus.DataPropertyName = "DisplayStatus";
             this.clStatus.FillWeight = 16F;
             this.clStatus.HeaderText = Installer.Resources.strings.rsProductStatus;
             this.clStatus.Name = "clStatus";
@@ -83,7 +78,6 @@ namespace Installer.UIL
             // 
             // clConflict
             // 
-            this.clConflict.DataPropertyName = "Tag";
             this.clConflict.FillWeight = 30F;
             this.clConflict.HeaderText = Installer.Resources.strings.rsConflict;
             this.clConflict.Name = "clConflict";

@@ -1,5 +1,5 @@
 using System;
-using System.ComponentModel;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Installer.BLL;
@@ -17,14 +17,12 @@ namespace Installer.UIL
         private Business businessObject;
         private string directory;
         private int selectedRow = -1;
-        private BindingList<BindingPackage> rows = new BindingList<BindingPackage>();
 
         public ProductSelection(Business BusinessObject, string Directory) : this()
         {
             businessObject = BusinessObject;
             directory = Directory;
             lblInfo.Text = businessObject.InstallerDetails.IsMultilang ? strings.rsProductSelectionLangWhenAvailable : string.Empty;
-            dgvProducts.DataSource = rows;
         }
 
         public ProductSelection()
@@ -48,17 +46,17 @@ namespace Installer.UIL
         /// </summary>
         public int SelectedCount
         {
-            get { return rows.Count(r => r.Select && (Removing || FindPackage(r).State != PackageState.Present)); }
+            get { return Rows().Count(r => r.Select && (Removing || FindPackage(r).State != PackageState.Present)); }
         }
 
         public bool AllProductsSelected
         {
-            get { return GridHasProducts && rows.All(r => r.Select); }
+            get { return GridHasProducts && Rows().All(r => r.Select); }
         }
 
         public bool GridHasProducts
         {
-            get { return rows.Count > 0; }
+            get { return dgvProducts.Rows.Count > 0; }
         }
 
         /// <summary>
@@ -67,8 +65,7 @@ namespace Installer.UIL
         /// </summary>
         public void DoSelection()
         {
-            dgvProducts.EndEdit();
-            foreach (BindingPackage row in rows)
+            foreach (BindingPackage row in Rows())
             {
                 FindPackage(row).Install = (row.Select != Removing) ? 1 : 0;
             }
@@ -87,7 +84,7 @@ namespace Installer.UIL
                 return;
             }
 
-            rows.Clear();
+            dgvProducts.Rows.Clear();
             foreach (Package package in businessObject.Packages)
             {
                 if (package.Id == "ToadInstallerAssitant")
@@ -96,7 +93,7 @@ namespace Installer.UIL
                     continue;
 
                 bool blocked = !Removing && IsBlocked(package);
-                rows.Add(new BindingPackage
+                BindingPackage item = new BindingPackage
                 {
                     ProductID = package.Id,
                     Select = !Removing && !blocked && package.Install == 1,
@@ -104,15 +101,30 @@ namespace Installer.UIL
                     DisplayVersion = package.Version.ToString(),
                     DisplayStatus = package.State == PackageState.Present ? strings.rsProductStatusInstalled : strings.rsProductStatusInstall,
                     Tag = string.Join(" ", package.ConflictList.Select(c => ConflictText(c)))
-                });
+                };
+                DataGridViewRow row = dgvProducts.Rows[dgvProducts.Rows.Add(item.Select, item.DisplayName, item.DisplayVersion, item.DisplayStatus, item.Tag)];
+                row.Tag = item;
                 // An installed product stays on install, and a blocked one cannot be chosen.
-                dgvProducts.Rows[rows.Count - 1].Cells[0].ReadOnly = blocked || (!Removing && package.State == PackageState.Present);
+                row.Cells[0].ReadOnly = blocked || (!Removing && package.State == PackageState.Present);
             }
 
             if (selectedRow >= 0 && selectedRow < dgvProducts.Rows.Count)
             {
                 dgvProducts.CurrentCell = dgvProducts.Rows[selectedRow].Cells[1];
             }
+        }
+
+        /// <summary>
+        /// The rows' packages, each with the tick of its row.
+        /// </summary>
+        private List<BindingPackage> Rows()
+        {
+            dgvProducts.EndEdit();
+            foreach (DataGridViewRow row in dgvProducts.Rows)
+            {
+                ((BindingPackage)row.Tag).Select = Convert.ToBoolean(row.Cells[0].Value);
+            }
+            return dgvProducts.Rows.Cast<DataGridViewRow>().Select(r => (BindingPackage)r.Tag).ToList();
         }
 
         private Package FindPackage(BindingPackage row)

@@ -41,6 +41,7 @@ namespace Burn
         private readonly Dictionary<string, string> downloadSources = new Dictionary<string, string>();
         private readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         private IBootstrapperApplication ba;
+        private LaunchAction planned;
         private int exitCode;
 
         private class BundlePackage
@@ -371,6 +372,8 @@ namespace Burn
 
         private void DoPlan(LaunchAction planAction)
         {
+            planned = planAction;
+            Log(LogLevel.Standard, "Planning action: " + planAction);
             Call(() => ba.OnPlanBegin(packages.Count));
             foreach (BundlePackage package in packages)
             {
@@ -393,7 +396,7 @@ namespace Burn
         private void DoApply()
         {
             Call(() => ba.OnApplyBegin());
-            if (action != LaunchAction.Uninstall)
+            if (planned != LaunchAction.Uninstall)
             {
                 Call(() => ba.OnRegisterBegin());
                 Call(() => ba.OnRegisterComplete(S_OK));
@@ -428,7 +431,7 @@ namespace Burn
                 Call(() => ba.OnExecuteComplete(S_OK));
             }
 
-            if (action == LaunchAction.Uninstall && status == S_OK)
+            if (planned == LaunchAction.Uninstall && status == S_OK)
             {
                 Call(() => { ba.OnUnregisterBegin(); ba.OnUnregisterComplete(S_OK); });
             }
