@@ -1739,7 +1739,7 @@ namespace Installer.BLL
 					// chooses the error or success page from EventStatuses.
 					this.currentStep = InstallerSteps.Final;
 					UpdatePanel();
-					this.mainForm.UpdateWizardSteps();
+					this.mainForm.Invoke(new MethodInvoker(() => { this.mainForm.UpdateWizardSteps(); }));
 					break;
 				case LaunchAction.Uninstall:
 				case LaunchAction.Modify:
@@ -1747,11 +1747,11 @@ namespace Installer.BLL
 
 
 					this.mainForm.SetCancelVisible(false);
-					Uninstall.SetOverallExecuteProgressFastTo100();
+					this.mainForm.Invoke(new MethodInvoker(() => { Uninstall.SetOverallExecuteProgressFastTo100(); }));
 					Uninstall.ShowApplyComplete();
-					// Apply events arrive on an engine thread. The button text is marshalled to
-					// the form thread, while the other form calls rely on the form handling this
-					// itself.
+					// Apply events arrive on an engine thread. The button text, the wizard steps and
+					// the bar's jump to 100 are marshalled to the form thread, while the other form
+					// calls rely on the form handling this itself.
 					if (this.mainForm.InvokeRequired)
 					{
 						this.mainForm.Invoke(new MethodInvoker(() => { this.mainForm.SetNextText(strings.rsFinish); }));

@@ -212,8 +212,13 @@ namespace Burn
             Version version;
             if (value == null || !Version.TryParse(value.TrimStart('v', 'V'), out version))
                 return E_NOTFOUND;
-            pqwValue = Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Engine.VersionToLong(version);
+            pqwValue = ToLong(version);
             return S_OK;
+        }
+
+        private static long ToLong(Version version)
+        {
+            return Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Engine.VersionToLong(Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Engine.NormalizeVersion(version));
         }
 
         public void SetVariableNumeric(string wzVariable, long llValue)
@@ -356,13 +361,13 @@ namespace Burn
                 if (package.MinorUpdate)
                 {
                     Call(() => ba.OnDetectRelatedMsiPackage(package.Id, own.ProductCode, own.Context == UserContexts.Machine,
-                        Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Engine.VersionToLong(own.ProductVersion), RelatedOperation.MinorUpdate));
+                        ToLong(own.ProductVersion), RelatedOperation.MinorUpdate));
                 }
                 foreach (ProductInstallation related in installed.Where(i => i.ProductCode != package.ProductCode
                     && string.Equals(i.UpgradeCode, (string)package.Data.Attribute("UpgradeCode"), StringComparison.OrdinalIgnoreCase)))
                 {
                     Call(() => ba.OnDetectRelatedMsiPackage(package.Id, related.ProductCode, related.Context == UserContexts.Machine,
-                        Microsoft.Tools.WindowsInstallerXml.Bootstrapper.Engine.VersionToLong(related.ProductVersion),
+                        ToLong(related.ProductVersion),
                         related.ProductVersion <= package.Version ? RelatedOperation.MajorUpgrade : RelatedOperation.Downgrade));
                 }
                 Call(() => ba.OnDetectPackageComplete(package.Id, S_OK, package.State));
