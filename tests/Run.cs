@@ -76,11 +76,11 @@ namespace Installer.Tests
         }
 
         /// <summary>Lists a package of the example bundle as installed, as the engine does when it installs it.</summary>
-        public Run Installed(string package, string version = null, UserContexts context = UserContexts.Machine)
+        public Run Installed(string package, string version = null, UserContexts context = UserContexts.Machine, string packageName = null)
         {
             XElement data = Package(package);
             Microsoft.Deployment.WindowsInstaller.Installer.RegisterProduct(new ProductInstallation((string)data.Attribute("ProductCode"), (string)data.Attribute("UpgradeCode"),
-                (string)data.Attribute("DisplayName"), new Version(version ?? (string)data.Attribute("Version")), "Example Vendor", context, package));
+                (string)data.Attribute("DisplayName"), new Version(version ?? (string)data.Attribute("Version")), "Example Vendor", context, packageName ?? package));
             return this;
         }
 
