@@ -35,6 +35,7 @@ namespace Installer.UIL
             // 
             // txbRootDirectory
             // 
+            this.txbRootDirectory.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.txbRootDirectory.Location = new System.Drawing.Point(8, 44);
             this.txbRootDirectory.Name = "txbRootDirectory";
             this.txbRootDirectory.Size = new System.Drawing.Size(540, 20);
@@ -43,6 +44,7 @@ namespace Installer.UIL
             // 
             // btnBrowse
             // 
+            this.btnBrowse.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btnBrowse.Location = new System.Drawing.Point(556, 42);
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Size = new System.Drawing.Size(90, 24);

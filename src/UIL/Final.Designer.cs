@@ -40,6 +40,7 @@ namespace Installer.UIL
             // lstProducts
             // 
             this.lstProducts.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.lstProducts.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.lstProducts.Location = new System.Drawing.Point(8, 76);
             this.lstProducts.Name = "lstProducts";
             this.lstProducts.Size = new System.Drawing.Size(638, 300);

@@ -34,7 +34,7 @@ namespace Installer.UIL
             this.chResult});
             this.lvwChecks.FullRowSelect = true;
             this.lvwChecks.HeaderStyle = System.Windows.Forms.ColumnHeaderStyle.Nonclickable;
-            this.lvwChecks.Location = new System.Drawing.Point(8, 10);
+            this.lvwChecks.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lvwChecks.Name = "lvwChecks";
             this.lvwChecks.Size = new System.Drawing.Size(638, 320);
             this.lvwChecks.SmallImageList = this.imlResults;
@@ -64,7 +64,7 @@ namespace Installer.UIL
             // 
             // lblResult
             // 
-            this.lblResult.Location = new System.Drawing.Point(8, 340);
+            this.lblResult.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblResult.Name = "lblResult";
             this.lblResult.Size = new System.Drawing.Size(638, 44);
             this.lblResult.TabIndex = 1;
@@ -74,9 +74,10 @@ namespace Installer.UIL
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.lblResult);
             this.Controls.Add(this.lvwChecks);
+            this.Controls.Add(this.lblResult);
             this.Name = "PrerequisiteChecks";
+            this.Padding = new System.Windows.Forms.Padding(8);
             this.Size = new System.Drawing.Size(654, 392);
             this.ResumeLayout(false);
 

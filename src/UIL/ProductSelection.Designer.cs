@@ -40,7 +40,7 @@ namespace Installer.UIL
             this.clVersion,
             this.clStatus,
             this.clConflict});
-            this.dgvProducts.Location = new System.Drawing.Point(8, 10);
+            this.dgvProducts.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvProducts.MultiSelect = false;
             this.dgvProducts.Name = "dgvProducts";
             this.dgvProducts.RowHeadersVisible = false;
@@ -85,7 +85,7 @@ namespace Installer.UIL
             // 
             // lblInfo
             // 
-            this.lblInfo.Location = new System.Drawing.Point(8, 350);
+            this.lblInfo.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblInfo.Name = "lblInfo";
             this.lblInfo.Size = new System.Drawing.Size(638, 34);
             this.lblInfo.TabIndex = 1;
@@ -95,9 +95,10 @@ namespace Installer.UIL
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.lblInfo);
             this.Controls.Add(this.dgvProducts);
+            this.Controls.Add(this.lblInfo);
             this.Name = "ProductSelection";
+            this.Padding = new System.Windows.Forms.Padding(8);
             this.Size = new System.Drawing.Size(654, 392);
             ((System.ComponentModel.ISupportInitialize)(this.dgvProducts)).EndInit();
             this.ResumeLayout(false);

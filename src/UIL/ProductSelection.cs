@@ -84,6 +84,8 @@ namespace Installer.UIL
                 return;
             }
 
+            // Deselecting first keeps removed rows out of the grid's selection.
+            dgvProducts.ClearSelection();
             dgvProducts.Rows.Clear();
             foreach (Package package in businessObject.Packages)
             {
