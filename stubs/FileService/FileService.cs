@@ -30,8 +30,8 @@ namespace FileService
         {
             using (new FileService(int.Parse(args[0]), Path.GetFullPath(args[1])))
             {
-                Console.WriteLine("Serving {0} on port {1}; press Enter to stop.", args[1], args[0]);
-                Console.ReadLine();
+                Console.WriteLine("Serving {0} on port {1} until stopped.", args[1], args[0]);
+                Thread.Sleep(Timeout.Infinite);
             }
         }
 
