@@ -78,9 +78,11 @@ namespace Installer.UIL
         /// </summary>
         public void AddPackages()
         {
-            if (this.InvokeRequired)
+            // The main form's thread is asked, not the page's: under Mono the page reports its handle
+            // as created before it records its thread, and would then answer InvokeRequired false.
+            if (businessObject.mainForm.InvokeRequired)
             {
-                this.Invoke((MethodInvoker)(() => AddPackages()));
+                businessObject.mainForm.Invoke((MethodInvoker)(() => AddPackages()));
                 return;
             }
 
