@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Installer.BLL;
@@ -23,7 +22,7 @@ namespace Installer.Tests
             Run.WaitFor(() => run.Ui(() => grid.Rows.Count) == 2);
             run.Select(grid, names);
             Assert.Equal(Business.InstallerSteps.Uninstallation, run.Ba.currentStep);
-            Run.WaitFor(() => run.Ui(() => run.Find<Button>("btnNext").Visible));
+            run.WaitForApply();
             Assert.Equal(Strings.Get("rsFinish"), run.Find<Button>("btnNext").Text);
         }
 
@@ -34,7 +33,7 @@ namespace Installer.Tests
             {
                 Remove(run, "Alpha Designer");
                 Assert.Equal(new[] { "Beta Studio" }, InstalledNames());
-                Assert.Contains("Planning action: Modify", File.ReadAllText(run.Engine.LogFile));
+                Assert.Contains("Planning action: Modify", run.Log());
                 run.Ui(() => run.Find<Button>("btnClose").PerformClick());
                 Run.WaitFor(() => run.ExitCode == 0);
             }
@@ -47,7 +46,7 @@ namespace Installer.Tests
             {
                 Remove(run, "Alpha Designer", "Beta Studio");
                 Assert.Empty(InstalledNames());
-                Assert.Contains("Planning action: Uninstall", File.ReadAllText(run.Engine.LogFile));
+                Assert.Contains("Planning action: Uninstall", run.Log());
                 Assert.Equal(Strings.Get("rsFinished"), run.Find<Label>("lblStatus").Text);
                 run.Next();
                 Run.WaitFor(() => run.ExitCode == 0);

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using Installer.BLL;
 using Microsoft.Tools.WindowsInstallerXml.Bootstrapper;
@@ -38,7 +37,7 @@ namespace Installer.Tests
                 Assert.Equal(PackageState.Absent, package.State);
                 run.Select(run.ToSelection(), "Alpha Designer");
                 run.Install();
-                Assert.Contains("*** START UNINSTALL {D7ECC97D-98DB-4A83-9807-E997B13B78DD} ***", File.ReadAllText(run.Engine.LogFile));
+                Assert.Contains("*** START UNINSTALL {D7ECC97D-98DB-4A83-9807-E997B13B78DD} ***", run.Log());
                 Assert.Equal(new[] { new Version(2, 5, 1) }, ProductInstallation.GetProducts(null, null, UserContexts.All).Select(p => p.ProductVersion));
             }
         }

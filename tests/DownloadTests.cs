@@ -53,7 +53,7 @@ namespace Installer.Tests
                 InstallGamma(run, port);
                 FinishError page = run.Page<FinishError>();
                 Assert.Contains("Https Error: mismatch the file IDs or the file services unreachable", run.Ui(() => Run.Find<RichTextBox>(page, "rtbMoreinfo").Text));
-                Assert.Contains("Web Service error: The file is not available.", File.ReadAllText(run.Engine.LogFile));
+                Assert.Contains("Web Service error: The file is not available.", run.Log());
             }
         }
 
@@ -65,7 +65,7 @@ namespace Installer.Tests
                 InstallGamma(run, FreePort());
                 FinishError page = run.Page<FinishError>();
                 Assert.Contains(Strings.Get("rsHTTPInterruptedError"), run.Ui(() => Run.Find<TextBox>(page, "txbSummary").Text));
-                Assert.Contains("HTTP Error: Unable to reach file service.", File.ReadAllText(run.Engine.LogFile));
+                Assert.Contains("HTTP Error: Unable to reach file service.", run.Log());
                 Assert.Empty(Microsoft.Deployment.WindowsInstaller.ProductInstallation.GetProducts(null, null, UserContexts.All));
             }
         }

@@ -22,9 +22,10 @@ namespace Installer.Tests
                 run.Ui(() => Run.Find<TextBox>(run.Ba.mainForm, "txbRootDirectory").Text = "/tmp/installer-tests/root");
                 run.Next();
                 Run.WaitFor(() => run.Ui(() => ((PrerequisiteChecks)run.Ba.CurrentUserControl).AllPrerequisites) != null);
+                // The progress page is read once the packages ran; an install this small may end before the test looks.
+                run.Ba.ExecuteComplete += (sender, e) => progress = (Installer.UIL.ProductInstallation)run.Ba.CurrentUserControl;
                 run.Next();
-                progress = run.Page<Installer.UIL.ProductInstallation>();
-                Run.WaitFor(() => run.Ba.currentStep == Business.InstallerSteps.Final, 60);
+                run.WaitForApply();
 
                 Final final = run.Page<Final>();
                 Assert.NotNull(final);

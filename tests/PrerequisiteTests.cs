@@ -46,7 +46,8 @@ namespace Installer.Tests
                 Assert.Equal(Strings.Get("rsPrerequisitesFailedOnWarning"), run.Find<System.Windows.Forms.Label>("lblResult").Text);
                 run.Next();
                 Assert.NotEqual(Business.InstallerSteps.Prerequisite, run.Ba.currentStep);
-                Run.WaitFor(() => run.Ba.currentStep == Business.InstallerSteps.Final);
+                run.WaitForApply();
+                Assert.Equal(Business.InstallerSteps.Final, run.Ba.currentStep);
             }
         }
 

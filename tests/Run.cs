@@ -106,7 +106,7 @@ namespace Installer.Tests
             WaitFor(() => Engine.Application is Business && ((Business)Engine.Application).mainForm != null
                 && ((Business)Engine.Application).mainForm.IsHandleCreated && ((Business)Engine.Application).mainForm.Visible);
             Ba = (Business)Engine.Application;
-            WaitFor(() => !Ba.DetectStarted);
+            WaitFor(() => Log().Contains("EventName:[DetectComplete]") && !Ba.DetectStarted);
             return this;
         }
 
@@ -198,12 +198,27 @@ namespace Installer.Tests
             Next();
             WaitFor(() => Ui(() => ((Installer.UIL.PrerequisiteChecks)Ba.CurrentUserControl).AllPrerequisites) != null);
             Next();
-            WaitFor(() => Ba.currentStep == Business.InstallerSteps.Final, 60);
+            WaitForApply();
+        }
+
+        /// <summary>The BA's ApplyComplete goes on after it shows its last page; the engine logs when it returns.</summary>
+        public void WaitForApply()
+        {
+            WaitFor(() => Log().Contains("Apply complete"), 60);
+        }
+
+        /// <summary>The engine's log so far, read while the engine may still write to it.</summary>
+        public string Log()
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(Engine.LogFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
         }
 
         public void Dispose()
         {
-            if (Ba != null && thread.IsAlive)
+            if (Ba != null && thread.IsAlive && Ba.mainForm.IsHandleCreated)
             {
                 Ba.mainForm.BeginInvoke((Action)(() => Ba.mainForm.Close()));
                 thread.Join(30000);

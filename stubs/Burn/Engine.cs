@@ -76,7 +76,7 @@ namespace Burn
             }
             string bundleName = (string)data.Element(DataNamespace + "WixBundleProperties").Attribute("DisplayName");
             variables["WixBundleName"] = bundleName;
-            variables["WixBundleLog"] = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1:yyyyMMddHHmmss}.log", bundleName.Replace(' ', '_'), DateTime.Now));
+            variables["WixBundleLog"] = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1:yyyyMMddHHmmssfff}.log", bundleName.Replace(' ', '_'), DateTime.Now));
             variables["ProcessorArchitecture"] = Environment.Is64BitOperatingSystem ? 9L : 0L;
             variables["VersionNT"] = new Version(6, 3, 0, 0);
             if (Environment.Is64BitOperatingSystem)
@@ -441,6 +441,7 @@ namespace Burn
                 Call(() => { ba.OnUnregisterBegin(); ba.OnUnregisterComplete(S_OK); });
             }
             Call(() => ba.OnApplyComplete(status, restart));
+            Log(LogLevel.Standard, string.Format("Apply complete, result: 0x{0:X}, restart: {1}", status, restart));
         }
 
         /// <summary>
