@@ -9,5 +9,6 @@ mono "$out/xunit.console.exe" "$out/Installer.Tests.dll" -noappdomain | tee "$ou
 summary=$(grep -o "Total: [0-9]*, Errors: [0-9]*, Failed: [0-9]*, Skipped: [0-9]*" "$out/xunit.log" | tail -1)
 read -r total errors failed skipped <<< "$(echo "$summary" | tr -cd '0-9 ,' | tr ',' ' ')"
 failed=$(( ${failed:-0} + ${errors:-1} ))
-echo "$(( ${total:-0} - failed - ${skipped:-0} )) passed, $failed failed"
+passed=$(( ${total:-0} - failed - ${skipped:-0} ))
+echo "$(( passed < 0 ? 0 : passed )) passed, $failed failed"
 [ -n "$summary" ] && [ "$failed" -eq 0 ]

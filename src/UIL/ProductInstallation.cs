@@ -29,6 +29,10 @@ namespace Installer.UIL
                 // the page finishes loading.
                 Cursor.Current = Cursors.WaitCursor;
                 webInstallation.Url = url;
+                // The engine plans as soon as Business has made this page and calls the setters
+                // from its own thread. With the handle made here, on the UI thread, InvokeRequired
+                // sends them to it; Mono answers false for a control that has no handle yet.
+                CreateHandle();
             }
         }
         #endregion

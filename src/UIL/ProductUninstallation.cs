@@ -26,6 +26,10 @@ namespace Installer.UIL
             Uri url = new Uri(urlPage);
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
             this.webUninstallation.Url = url;
+            // The engine plans as soon as Business has made this page and calls the setters
+            // from its own thread. With the handle made here, on the UI thread, InvokeRequired
+            // sends them to it; Mono answers false for a control that has no handle yet.
+            CreateHandle();
         }
 
         public void SetStatusText(string Text)
