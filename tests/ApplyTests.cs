@@ -60,12 +60,14 @@ namespace Installer.Tests
             {
                 run.Manifest.Root.Elements("Package").First().SetAttributeValue("Hash", "0000");
                 run.Start();
+                run.Ba.EventStatuses.Add(new Business.EventInfo("DetectComplete", unchecked((int)0x80070005)));
                 run.Select(run.ToSelection(), "Alpha Designer");
                 run.Install();
                 FinishError page = run.Page<FinishError>();
                 Assert.NotNull(page);
                 Assert.Contains(Strings.Get("rsHttpsError"), run.Ui(() => Run.Find<TextBox>(page, "txbSummary").Text));
                 string more = run.Ui(() => Run.Find<RichTextBox>(page, "rtbMoreinfo").Text);
+                Assert.Contains("DetectComplete returned event status code: [0x80070005]", more);
                 Assert.Contains("CacheVerifyComplete returned event status code: [0x80091007]", more);
                 Assert.Contains("Alpha_2.5.1_x64_EN.msi returned error code: [0x80091007]", more);
                 Assert.Contains("file://" + run.Engine.LogFile, more);

@@ -48,13 +48,25 @@ namespace Installer.Tests
                 Assert.NotEqual(Business.InstallerSteps.Prerequisite, run.Ba.currentStep);
                 run.WaitForApply();
                 Assert.Equal(Business.InstallerSteps.Final, run.Ba.currentStep);
+                Assert.DoesNotContain("BA callback failed", run.Log());
+            }
+        }
+
+        [Fact]
+        public void DotNet471ReleaseOfWindows10Version1709Passes()
+        {
+            using (Run run = new Run().Rename("Alpha_2.5.1_x64_EN.msi", "ToadForSQLServer_2.5.1_x64_EN.msi").Variable("DotNet47PlusVersion", "461308").Licensed())
+            {
+                PrerequisiteChecks checks = Checks(run, "Alpha Designer");
+                Assert.True(checks.AllPrerequisitePassed);
+                Assert.DoesNotContain("Alpha Designer: " + Strings.Get("rsConflictMissingDotNet45PlusPrerequisite") + " (" + Strings.Get("rsPrerequisiteFailedWithError") + ")", checks.AllPrerequisites);
             }
         }
 
         [Fact]
         public void RuntimesMissingFromTheEngineVariablesAreErrors()
         {
-            using (Run run = new Run().Rename("Alpha_2.5.1_x64_EN.msi", "ToadForSQLServer_2.5.1_x64_EN.msi").Variable("DotNet47PlusVersion", "461308").Variable("VCredist14_X64Version", "12.0.0.0").Licensed())
+            using (Run run = new Run().Rename("Alpha_2.5.1_x64_EN.msi", "ToadForSQLServer_2.5.1_x64_EN.msi").Variable("DotNet47PlusVersion", "460805").Variable("VCredist14_X64Version", "12.0.0.0").Licensed())
             {
                 PrerequisiteChecks checks = Checks(run, "Alpha Designer");
                 Assert.False(checks.AllPrerequisitePassed);

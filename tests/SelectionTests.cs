@@ -25,6 +25,12 @@ namespace Installer.Tests
                 DataGridView grid = run.ToSelection();
                 Assert.Equal(new[] { new[] { "Alpha Designer", "2.5.1", Strings.Get("rsProductStatusInstalled"), "True", "True" },
                     new[] { "Beta Studio", "1.4.0", Strings.Get("rsProductStatusInstall"), "False", "False" } }, Rows(run, grid));
+                Form form = run.Ba.mainForm;
+                run.Ui(() => { grid.CurrentCell = grid.Rows[1].Cells[1]; run.Ba.UIReloadRequest = true; form.Close(); });
+                Run.WaitFor(() => run.Ba.mainForm != form && run.Ba.mainForm.IsHandleCreated && run.Ba.mainForm.Visible && !run.Ba.DetectStarted);
+                grid = run.Find<DataGridView>("dgvProducts");
+                Run.WaitFor(() => run.Ui(() => grid.Rows.Count) == 2);
+                Assert.Equal(1, run.Ui(() => grid.CurrentRow.Index));
                 run.Next();
                 Assert.Equal(Business.InstallerSteps.ProductSelection, run.Ba.currentStep);
                 run.Select(grid, "Alpha Designer", "Beta Studio");

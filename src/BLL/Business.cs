@@ -1399,9 +1399,9 @@ namespace Installer.BLL
 		}
 		public bool CheckDotNetFramework471Component()
 		{
-			// 461310 is the release number this condition treats as the .NET 4.7.1 threshold.
-			// DotNet47PlusVersion is a bundle variable.
-			return this.Engine.EvaluateCondition("DotNet47PlusVersion >= 461310");
+			// 461308 is the lowest .NET 4.7.1 release number (461310 on systems other than Windows 10
+			// 1709). DotNet47PlusVersion is a bundle variable.
+			return this.Engine.EvaluateCondition("DotNet47PlusVersion >= 461308");
 		}
 
 		public bool CheckVSRedist2017Component(string packageArchitecture)
@@ -1713,11 +1713,11 @@ namespace Installer.BLL
 		private void Business_CacheAcquireBegin(object sender, CacheAcquireBeginEventArgs e)
 		{
 			LogEvent("CacheAcquireBegin");
-			// Payload ids are matched to package ids here. The match is case-insensitive because
-			// engine ids and Package.Id can differ in case.
-			Package package = this.Packages.Find(p => p.Id.ToUpperInvariant().Equals(e.PayloadId.ToUpperInvariant(), StringComparison.OrdinalIgnoreCase));
+			// The payload's package id is matched to Package.Id here. The match is case-insensitive
+			// because engine ids and Package.Id can differ in case.
+			Package package = this.Packages.Find(p => p.Id.ToUpperInvariant().Equals(e.PackageOrContainerId.ToUpperInvariant(), StringComparison.OrdinalIgnoreCase));
 			ProductInstallation Install = this.CurrentUserControl as ProductInstallation;
-			Install.SetProductName(package.DisplayNames[0]);
+			Install.SetProductName(e.PackageOrContainerId == NetFx45Redist ? ".NET Framework 4.5" : package.DisplayNames[0]);
 			// selectedProducts comes from the selection page in DoNext, so the acquire pages count
 			// against the user's choice and not the engine's package count.
 			Install.ShowCacheAcquireBegin(e.PayloadId, ++currentProduct, selectedProducts);
@@ -1933,7 +1933,7 @@ namespace Installer.BLL
 						if (UIReloadRequest && currentStep == InstallerSteps.ProductSelection)//100879
 						{
 							selectedProductIndex = (this.CurrentUserControl as ProductSelection).SelectedRow;
-							directory = (this.CurrentUserControl as DestinationSelection).Directory;
+							directory = (this.CurrentUserControl as ProductSelection).Directory;
 						}
 						position = mainForm.Location;
 						size = mainForm.Size;

@@ -38,7 +38,7 @@ namespace Installer.BLL
         {
             if (InstallationPath != String.Empty)
             {
-                return Path.GetPathRoot(InstallationPath);
+                return Path.GetPathRoot(InstallationPath).ToUpper();
             }
 
             // Used when InstallationPath is empty. The environment variable value has ":\"

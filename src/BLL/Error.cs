@@ -32,9 +32,9 @@ namespace Installer.BLL
         }
 
         /// <summary>
-        /// Picks the message for the first recorded event that matches, and always appends that
-        /// event's status to MoreInformation. The defaults set here are never null, so the loop
-        /// ends after the first event.
+        /// Picks the message for the first recorded event that matches, and appends the status of
+        /// each event up to that one to MoreInformation. Events that match no specific message keep
+        /// the unknown-error defaults, and the loop goes on to the next event.
         /// </summary>
         public void CatchAllEventErrorsOnFinal()
         {
@@ -128,7 +128,7 @@ namespace Installer.BLL
                 }
                 MoreInformation += string.Format("{0} returned event status code: [0x{1}].\r\n", eventInfo.Name,
                                                 eventInfo.Status.ToString("X"));
-                if (ErrorSummary != null && ErrorSolution != null && ErrorReason != null)
+                if (ErrorSummary != string.Format("\n{0}\r\n", strings.rsUnkownError))
                     break;
             }
             CatchAllPackagesErrorsOnFinal();

@@ -41,6 +41,11 @@ namespace Installer.UIL
             set { selectedRow = value; }
         }
 
+        public string Directory
+        {
+            get { return directory; }
+        }
+
         /// <summary>
         /// On install the ticked products that are not installed yet; on removal the ticked products.
         /// </summary>
