@@ -1938,6 +1938,7 @@ namespace Installer.BLL
 						position = mainForm.Location;
 						size = mainForm.Size;
 					} while (UIReloadRequest == true);
+					GC.KeepAlive(mutex);
 					if (this.Engine != null)
 					{
 						Packages = null;

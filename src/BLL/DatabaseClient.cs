@@ -260,8 +260,6 @@ namespace Installer.BLL
             }
             else
             {
-                // The result reflects only the last folder that was tried, because each iteration
-                // overwrites detected.
                 foreach (string dir in OracleHome)
                 {
                     string ociPath = dir + "\\" + "oci.dll";
@@ -278,7 +276,7 @@ namespace Installer.BLL
                         ptr = LoadLibrary(ociPath);
                         if (ptr != IntPtr.Zero)
                         {
-                            detected = true;
+                            return true;
                         }
                         else
                         {

@@ -425,10 +425,12 @@ namespace Installer.UIL
             {
                 string title = strings.rsProductSelectionCancelTitle;
                 string text = strings.rsProductSelectionCancelText;
-                Form cancelSelection = new CancelSelection();
                 // The dialog is modal, and this method does not close the form after it returns,
                 // so any closing has to be done by the dialog.
-                cancelSelection.ShowDialog();
+                using (Form cancelSelection = new CancelSelection())
+                {
+                    cancelSelection.ShowDialog();
+                }
             }
             else
             {
