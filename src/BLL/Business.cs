@@ -38,7 +38,7 @@ namespace Installer.BLL
 		public const string LanguageMultilang = "MULTILANG";
 		public const string NetFx45Redist = "NetFx45Redist";
 
-		private static string mutextrap = "{C59AC91C-8F0B-4C69-A3AE-3373CAC7AE1C}";
+		private static string mutexName = "{C59AC91C-8F0B-4C69-A3AE-3373CAC7AE1C}";
 		//Occured Events
 		public class EventInfo
 		{
@@ -1501,16 +1501,16 @@ namespace Installer.BLL
 					this.Engine.Log(LogLevel.Standard, "*** Invoking AddPackages");
 					try
 					{
-						bool handledCreated = false;
+						bool handleCreated = false;
 						int tryCounter = 10;
 						// The wait for the page handle is at most 10 tries of 1 s each. If the
 						// handle never appears, AddPackages is not called.
-						while (!handledCreated && tryCounter > 0)
+						while (!handleCreated && tryCounter > 0)
 						{
 							if (productSelectionPage.IsHandleCreated)
 							{
 								this.Engine.Log(LogLevel.Standard, "Handle was created.");
-								handledCreated = true;
+								handleCreated = true;
 								productSelectionPage.AddPackages();
 							}
 							else
@@ -1832,7 +1832,7 @@ namespace Installer.BLL
 				
 				// The named mutex allows only one wizard at a time. A second instance waits 5 ms,
 				// shows a message and exits.
-				Mutex mutex = new Mutex(false, "global//" + mutextrap);
+				Mutex mutex = new Mutex(false, "global//" + mutexName);
 				if (!mutex.WaitOne(5, false))  
 				{
 					MessageBox.Show(strings.rsInstallerAlreadyRunning, this.Engine.StringVariables["SuiteName"], MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -2013,17 +2013,17 @@ namespace Installer.BLL
 
 		public bool IsAdmin()
 		{
-			System.Security.Principal.WindowsPrincipal wpal_principal = null;
+			System.Security.Principal.WindowsPrincipal principal = null;
 			try
 			{
-				System.Security.Principal.WindowsIdentity win_msg_id = System.Security.Principal.WindowsIdentity.GetCurrent();
-				wpal_principal = new System.Security.Principal.WindowsPrincipal(win_msg_id);
+				System.Security.Principal.WindowsIdentity identity = System.Security.Principal.WindowsIdentity.GetCurrent();
+				principal = new System.Security.Principal.WindowsPrincipal(identity);
 			}
 			catch(System.Security.SecurityException)
 			{
 				return false;
 			}
-			return (wpal_principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator));
+			return (principal.IsInRole(System.Security.Principal.WindowsBuiltInRole.Administrator));
 		}
 
 		public void UpdatePanel()

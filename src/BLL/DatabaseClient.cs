@@ -80,9 +80,9 @@ namespace Installer.BLL
             {
                 if (OracleHome.Count > 0)
                 {
-                    string I64bitregistryPath = ParseOracleHomeInRegistry(RegistryView.Registry32);
+                    string registryOracleHome = ParseOracleHomeInRegistry(RegistryView.Registry32);
 
-                    if (OracleHome.Contains(I64bitregistryPath))
+                    if (OracleHome.Contains(registryOracleHome))
                     {
                         return true;
                     }
@@ -229,9 +229,9 @@ namespace Installer.BLL
                 {
                     // Reads the native 64-bit view and compares its ORACLE_HOME with the PATH
                     // folders, the same way as the 32-bit check.
-                    string I64bitregistryPath = ParseOracleHomeInRegistry(RegistryView.Registry64);
+                    string registryOracleHome = ParseOracleHomeInRegistry(RegistryView.Registry64);
 
-                    if (OracleHome.Contains(I64bitregistryPath))
+                    if (OracleHome.Contains(registryOracleHome))
                     {
                         return true;
                     }

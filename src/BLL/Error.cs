@@ -154,9 +154,9 @@ namespace Installer.BLL
         {
             if (e.ErrorCode != 0)
             {
-                string[] bbb = new string[] { };
+                string[] param = new string[] { };
                 string message = "Unknown Error";
-                ErrorEventArgs error = new ErrorEventArgs(ErrorType.WindowsInstaller, e.PackageId, 203, message, 0, bbb, 0);
+                ErrorEventArgs error = new ErrorEventArgs(ErrorType.WindowsInstaller, e.PackageId, 203, message, 0, param, 0);
                 AddNewErrorEvent(sender, error);  
             }
         }

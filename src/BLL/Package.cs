@@ -59,14 +59,14 @@ namespace Installer.BLL
 
             // This drops the last four characters, assumed to be the extension. An Id shorter than
             // four characters throws here.
-            string[] tempFormId = Id.Remove(Id.Length - 4).Split('_');
+            string[] idParts = Id.Remove(Id.Length - 4).Split('_');
             int i = 0;
-            if (tempFormId.Length == 4 || tempFormId.Length == 5)
+            if (idParts.Length == 4 || idParts.Length == 5)
             {
-                this.ProductName = tempFormId[i++];
-                if (tempFormId.Length == 5)
+                this.ProductName = idParts[i++];
+                if (idParts.Length == 5)
                 {
-                    this.Detail = tempFormId[i++];
+                    this.Detail = idParts[i++];
                 }
                 else
                 {
@@ -74,9 +74,9 @@ namespace Installer.BLL
                 }
                 // A version part that is not in Major.Minor[.Build[.Revision]] form throws, and
                 // the constructor fails.
-                this.Version = new Version(tempFormId[i++]);
-                this.Architecture = tempFormId[i++];
-                cultureString = tempFormId[i];
+                this.Version = new Version(idParts[i++]);
+                this.Architecture = idParts[i++];
+                cultureString = idParts[i];
                 // MULTILANG adds both EN and ZH. An unknown culture adds nothing, but it is still
                 // used in ShortName.
                 switch (cultureString.ToUpperInvariant())
@@ -95,13 +95,13 @@ namespace Installer.BLL
                         break;
                 }
 
-                if (tempFormId.Length == 4)
+                if (idParts.Length == 4)
                 {
                     // ShortName leaves out the version and is upper-cased, e.g. "NAME_X64_EN".
                     // Packages that differ only by version share it.
                     this.ShortName = string.Format("{0}_{1}_{2}", this.ProductName, Architecture, cultureString).ToUpperInvariant();
                 }
-                else if (tempFormId.Length == 5)
+                else if (idParts.Length == 5)
                 {
                     this.ShortName = string.Format("{0}_{1}_{2}_{3}", this.ProductName, this.Detail, Architecture, cultureString).ToUpperInvariant();
                 }

@@ -67,8 +67,8 @@ namespace Installer.BLL
 
         static string GetReponseString(WebResponse response)
         {
-            Stream stream1 = response.GetResponseStream();
-            StreamReader sr = new StreamReader(stream1, Encoding.UTF8);
+            Stream stream = response.GetResponseStream();
+            StreamReader sr = new StreamReader(stream, Encoding.UTF8);
             String xmlString = sr.ReadToEnd();
             return xmlString;
         }

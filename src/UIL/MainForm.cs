@@ -382,13 +382,13 @@ namespace Installer.UIL
         /// The form has no border (FormBorderStyle.None), so these three handlers on pnlTop make
         /// the window draggable.
         /// </summary>
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
+        private void pnlTop_MouseDown(object sender, MouseEventArgs e)
         {
             dragging = true;
             dragstartpoint = e.Location;
         }
 
-        private void panel1_MouseMove(object sender, MouseEventArgs e)
+        private void pnlTop_MouseMove(object sender, MouseEventArgs e)
         {
             if (dragging)
             {
@@ -401,7 +401,7 @@ namespace Installer.UIL
             }
         }
 
-        private void panel1_MouseUp(object sender, MouseEventArgs e)
+        private void pnlTop_MouseUp(object sender, MouseEventArgs e)
         {
             dragging = false;
         }
