@@ -768,7 +768,7 @@ namespace Installer.BLL
 						   List<Microsoft.Deployment.WindowsInstaller.ProductInstallation> pilist = Microsoft.Deployment.WindowsInstaller.ProductInstallation.GetProducts(null, null, UserContexts.All).ToList();
 						   if (pilist != null)
 						   {
-							   string ProductCode = pilist.Find(I => I.ProductName.ToString().ToUpperInvariant().Equals("SPOTLIGHT ON SQL SERVER")).ProductCode;
+							   string ProductCode = pilist.Find(I => I.ProductName.ToUpperInvariant().Equals("SPOTLIGHT ON SQL SERVER")).ProductCode;
 							   Guid productGuid;
 							   
 							   // msiexec is started only when the product code parses as a GUID.
@@ -803,7 +803,7 @@ namespace Installer.BLL
 						   List<Microsoft.Deployment.WindowsInstaller.ProductInstallation> pilist = Microsoft.Deployment.WindowsInstaller.ProductInstallation.GetProducts(null, null, UserContexts.All).ToList();
 						   if (pilist != null)
 						   {
-							   string ProductCode = pilist.Find(I => I.ProductName.ToString().ToUpperInvariant().Equals("SPOTLIGHT ON SQL SERVER")).ProductCode;
+							   string ProductCode = pilist.Find(I => I.ProductName.ToUpperInvariant().Equals("SPOTLIGHT ON SQL SERVER")).ProductCode;
 							   Guid productGuid;
 
 							   if (ProductCode != string.Empty && Guid.TryParse(ProductCode, out productGuid))
@@ -1062,7 +1062,7 @@ namespace Installer.BLL
 			Package package = this.Packages.Find(p => p.Id.ToUpperInvariant().Equals(e.PackageId.ToUpperInvariant(), StringComparison.OrdinalIgnoreCase));
 			if(package != null)
 			{
-			this.Engine.Log(LogLevel.Standard, string.Format("Detected PackageId={0},Operation={1},Product Code=[{2}]", e.PackageId.ToString(),e.Operation.ToString(), e.ProductCode));
+			this.Engine.Log(LogLevel.Standard, string.Format("Detected PackageId={0},Operation={1},Product Code=[{2}]", e.PackageId, e.Operation, e.ProductCode));
 
 			package.Operation = e.Operation;
 			package.RelatedMsiVersions.Add(e.Version);
@@ -1286,7 +1286,7 @@ namespace Installer.BLL
 			{
 				// Detection runs again on several pages. The existing Package is kept so that user
 				// choices and error fields survive repeated detects.
-				if (!Packages.Exists(p => p.Id.ToString().ToUpperInvariant().Equals(e.PackageId.ToString().ToUpperInvariant(), StringComparison.OrdinalIgnoreCase)))
+				if (!Packages.Exists(p => p.Id.ToUpperInvariant().Equals(e.PackageId.ToUpperInvariant(), StringComparison.OrdinalIgnoreCase)))
 				{
 					Package package = new Package(e.PackageId);
 					// The Tags variable is read with the upper-case short name followed by _TAGS,
@@ -1323,8 +1323,7 @@ namespace Installer.BLL
 					Int64 suiterevision = this.Engine.NumericVariables["SuiteRevision"];
 					productName = this.Engine.StringVariables["SuiteName"];
 
-					if (package.Style.ToString().ToUpperInvariant().Equals(Package.PackageStyle.MSI.ToString().ToUpperInvariant(), StringComparison.OrdinalIgnoreCase) 
-						|| package.Style.ToString().ToUpperInvariant().Equals(Package.PackageStyle.EXE.ToString().ToUpperInvariant(), StringComparison.OrdinalIgnoreCase))
+					if (package.Style == Package.PackageStyle.MSI || package.Style == Package.PackageStyle.EXE)
 					{
 						package.InstallDir = this.Engine.StringVariables[package.ShortName + PostfixInstallDir].Replace("%suite_name%", productName);
 					}
@@ -1488,9 +1487,7 @@ namespace Installer.BLL
 
 			if (this.CurrentUserControl != null)
 			{
-				Boolean isPS = (this.CurrentUserControl is ProductSelection);
-
-				if (isPS)
+				if (this.CurrentUserControl is ProductSelection)
 				{
 
 				  // Detection finishes on the engine thread, so the selection page may not have a
@@ -1655,7 +1652,7 @@ namespace Installer.BLL
 		//CachePackageBegin
 		private void Business_CachePackageBegin(object sender, CachePackageBeginEventArgs e)
 		{
-			LogEvent("CachePackageBegin", string.Format("PackageId=[{0}]", e.PackageId.ToString()));
+			LogEvent("CachePackageBegin", string.Format("PackageId=[{0}]", e.PackageId));
 		}
 
 		//CacheComplete
@@ -1848,7 +1845,7 @@ namespace Installer.BLL
 
 					LogTelemetry();
 					// SuiteCulture holds a Cultures value: 1033 is English and 4 is Chinese.
-					this.InstallerSettings.Culture = (Cultures)(int)this.Engine.NumericVariables["SuiteCulture"];
+					this.InstallerSettings.Culture = (Cultures)this.Engine.NumericVariables["SuiteCulture"];
 
 					switch (this.Engine.StringVariables["SuiteArchitecture"].ToUpperInvariant())
 					{
@@ -2186,7 +2183,7 @@ namespace Installer.BLL
 					CurrentUserControl.Dock = DockStyle.Fill;
 
 					mainForm.AddPanelControl(CurrentUserControl);
-					mainForm.ActiveControl = (Control)CurrentUserControl;
+					mainForm.ActiveControl = CurrentUserControl;
 					CurrentUserControl.Focus();
 
 					// Page-specific setup runs after the control is docked and added, so it works

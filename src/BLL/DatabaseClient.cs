@@ -428,7 +428,7 @@ namespace Installer.BLL
                         businessObject.LogEvent("ParseOracleHomeInPath", String.Format("Folder: [{0}]", dir));
                         
                         // check the oci.dll
-                        if (File.Exists(Path.Combine(dir, Path.GetFileName("oci.dll"))))
+                        if (File.Exists(Path.Combine(dir, "oci.dll")))
                             OracleHome.Add(dir);
                     }
 

@@ -125,7 +125,7 @@ namespace Installer.BLL
 
             //add total size for packages - no need to count the .NET 4.5 size because it was already counted in the 260MBytes
             foreach (Package pkg in businessobj.Packages)
-                if (pkg.Install == 1 && pkg.Id.ToString() != "NetFx45Redist")
+                if (pkg.Install == 1 && pkg.Id != Business.NetFx45Redist)
                     TotalSize += pkg.InstalledSize;
 
             // If nothing is selected, the result stays at 0 rather than reporting the 260 MB base.
@@ -148,7 +148,7 @@ namespace Installer.BLL
 
             //add total size for packages - no need to count the .NET 4.5 size because it was already counted in the 260MBytes
             foreach (Package pkg in businessobj.Packages)
-                if (pkg.Install == 1 && pkg.Id.ToString() != "NetFx45Redist")
+                if (pkg.Install == 1 && pkg.Id != Business.NetFx45Redist)
                     TotalSize += pkg.InstalledSize;
 
             // Must stay in step with the string version above: with no selected packages, the

@@ -110,7 +110,6 @@ namespace Installer.BLL
             string PubKey = "<RSAKeyValue><Modulus>olBFqfC/AdPCbGeUhAcjGC341BqQxn+xTSvvi5ZUsqmcL5oNLlRqMOiBYiAl8fO7dFuI+coUgGAngt1pA1mW/i1ZG2HlR6MOYi1P/i3UEd4nlE8iIyCOTuut7wgt/BXBCHKtyRS9BHTy5ab2/PXaWo3anwxuuiCnyZhz7NOkOj0=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>";
             RSACryptoServiceProvider RSA = new RSACryptoServiceProvider();
             RSA.FromXmlString(PubKey);
-            UnicodeEncoding ByteConverter = new UnicodeEncoding();
             // ASCII turns every non-ASCII character of the key or file ID into '?'.
             byte[] plaintext = ASCIIEncoding.ASCII.GetBytes(rawvalue);
             // False selects PKCS#1 v1.5 padding. This limits the plaintext to the key size in

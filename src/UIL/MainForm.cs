@@ -423,8 +423,6 @@ namespace Installer.UIL
             // every other action or step, the form closes without asking.
             if (businessObj.Command.Action == LaunchAction.Install && !(businessObj.currentStep == Business.InstallerSteps.Final))
             {
-                string title = strings.rsProductSelectionCancelTitle;
-                string text = strings.rsProductSelectionCancelText;
                 // The dialog is modal, and this method does not close the form after it returns,
                 // so any closing has to be done by the dialog.
                 using (Form cancelSelection = new CancelSelection())
